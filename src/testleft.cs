@@ -31,13 +31,13 @@ public class testleft : MonoBehaviour
 
         // Keeps the current vertical velocity so falling continues, and replaces only the sideways
         // speed.
-        rb.velocity = new Vector2(moveSpeed, rb.velocity.y);
+        rb.velocity = new Vector2(movespeed, rb.velocity.y);
     }
 
     public void left()
     {
 
-        rb.velocity = new Vector2(-moveSpeed, rb.velocity.y);
+        rb.velocity = new Vector2(-movespeed, rb.velocity.y);
     }
 
     public void no()

@@ -23,6 +23,10 @@ public class ScriptTests
         Assert.Equal(new[] { new Vector2(1, -2), new Vector2(-1, -2), new Vector2(-1, -2) }, Press<Controls>("right", "left", "no"));
 
     [Fact]
+    public void TestleftButtonsSetSidewaysSpeedToMovespeedAndKeepVerticalSpeed() =>
+        Assert.Equal(new[] { new Vector2(5, -2), new Vector2(-5, -2), new Vector2(-5, -2) }, Press<testleft>("right", "left", "no"));
+
+    [Fact]
     public void EnemyDropsOnceThePlayerComesWithinEightUnits()
     {
         var player = new GameObject("Player");

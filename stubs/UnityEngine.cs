@@ -62,7 +62,7 @@ namespace UnityEngine
         // Calls the method of that name, public or not, on every component that has one, as the engine calls Start and Update.
         public void SendMessage(string methodName)
         {
-            foreach (var component in components.ToList())
+            foreach (var component in components)
                 component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, System.Type.EmptyTypes)
                     ?.Invoke(component, null);
         }

@@ -20,7 +20,7 @@ public class enemydrop : MonoBehaviour
         // Distance is measured from this object itself.
         startPoint = transform;
 
-        if (gameObject)
+        if (Player)
         {
             float dist = Vector3.Distance(Player.transform.position, startPoint.position);
             // Within 8 units gravity turns on; nothing resets it, so the drop is one-way.

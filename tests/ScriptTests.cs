@@ -35,6 +35,10 @@ public class ScriptTests
         rb.gravityScale = 0;
         enemy.AddComponent<enemydrop>();
         enemy.SendMessage("Start");
+        player.SetActive(false);
+        enemy.SendMessage("Update");
+        Assert.Equal(0f, rb.gravityScale);
+        player.SetActive(true);
         float Frame(float x)
         {
             player.transform.position = new Vector3(x, 0, 0);
